@@ -1,0 +1,14 @@
+public enum GameState
+{
+	/// <summary>
+	/// The values start at 1, so default(GameState) is 0 and matches no member.
+	/// </summary>
+	MENU = 1,
+	GAME_PLAY = 2,
+	LEVEL_COMPLETE = 3,
+	LEVEL_FAIL = 4,
+	SETTINGS = 5,
+	STORE_PAGE = 6,
+	LEVEL_SELECTION = 7,
+	OTHERS = 8,
+}

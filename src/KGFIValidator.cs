@@ -1,0 +1,7 @@
+/// <summary>
+/// Validation returns its findings as a KGFMessageList.
+/// </summary>
+public interface KGFIValidator
+{
+	KGFMessageList Validate();
+}
