@@ -88,9 +88,8 @@ public class LevelComplete : MonoBehaviour {
 		// digits, or int.Parse throws and the rest of Start never runs.
 		increment = int.Parse(destinationCheck.levelName.Substring(10));
 		increment ++;
-		// Appends to the static string instead of assigning it, so each completion within a
-		// session adds another number onto whatever nextLevel already held.
-		nextLevel += increment.ToString();
+		// The next level's name is the finished one's ten-character prefix and the next number.
+		nextLevel = destinationCheck.levelName.Substring(0, 10) + increment.ToString();
 		levelcomplete = true;
 		unlocklevel = camer.currentlevel;
 		print(increment+"increment"+nextLevel + "unlocklevel" + unlocklevel);
@@ -171,6 +170,7 @@ public class LevelComplete : MonoBehaviour {
 	
 	void runActions()
 	{
+		SetEffect();
 	}
 	
 	void showRating()
@@ -187,7 +187,7 @@ public class LevelComplete : MonoBehaviour {
 		// gives 4 and 400, 50 to 80 gives 3 and 300, 81 to 120 gives 2 and 200, above 120 gives 1
 		// and 100. For example, 45 seconds gives showStar 4 and levelscore 400.
 		if(_totalSecs > 30 && _totalSecs < 50)
-		{draw3Stars = true; showStar = 4;
+		{draw4Stars = true; showStar = 4;
 			levelscore = 400; 
 		}
 		else if(_totalSecs >= 50 && _totalSecs <=80 )
@@ -200,7 +200,7 @@ public class LevelComplete : MonoBehaviour {
 		{draw1Stars = true; showStar = 1;levelscore = 100;}
 		
 		else if(_totalSecs <= 30)
-		{	draw3Stars = true; showStar = 5;levelscore = 500;}
+		{	draw5Stars = true; showStar = 5;levelscore = 500;}
 		
 	
 		// Adds this run's points to the saved total on every completion, so replaying a level

@@ -58,6 +58,10 @@ public class Levels : MonoBehaviour {
 		}
 		if (mGames.GetScreenRect().Contains(position))
 		{
+			if (MTSAdsManager.Instance)
+			{
+				MTSAdsManager.Instance.ShowMoreGames();
+			}
 		}
 	}
 	void OnGUI()

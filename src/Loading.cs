@@ -14,6 +14,7 @@ public class Loading : MonoBehaviour {
 		loadTexture.pixelInset = new Rect(0,0,Screen.width,Screen.height);
 		loadingText = GameObject.Find("LoadingText").guiTexture;
 		loadingText.pixelInset = new Rect(0,Screen.height/50,Screen.width/(3.5f),Screen.height/10);
+		InvokeRepeating("FlashLoadingLabel",interval,interval);
 	}
 	void Update()
 	{

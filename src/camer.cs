@@ -94,7 +94,7 @@ public class camer : MonoBehaviour {
 		// help.
 		if(helpDisplayed)
 		{
-			if(Application.loadedLevelName == "MR3DLevel-01")
+			if(Application.loadedLevelName == "MR3DLevel-1")
 			{
 				Time.timeScale =1;
 				print("help");

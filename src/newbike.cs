@@ -52,7 +52,7 @@ public class newbike : MonoBehaviour
 
 	private bool accelarate;
 
-	private bool brake;
+	public static bool brake;
 
 	private float engtorque = 15f;
 
@@ -81,25 +81,25 @@ public class newbike : MonoBehaviour
 		this.WheelF.motorTorque = this.engtorque / this.Gears[this.currentgear] * Input.GetAxis("Vertical");
 		// Once set by the button, accelarate is never cleared, so full torque stays on for every
 		// later frame not braking.
-		if (this.accelarate && !this.brake)
+		if (this.accelarate && !newbike.brake)
 		{
 			this.WheelF.motorTorque = this.engtorque / this.Gears[this.currentgear] * 1f;
 			this.WheelR.motorTorque = this.engtorque / this.Gears[this.currentgear] * 1f;
 			this.WheelR.brakeTorque = 0f;
 		}
-		if (!this.accelarate && !this.brake)
+		if (!this.accelarate && !newbike.brake)
 		{
 			this.WheelF.motorTorque = 0f;
 			this.WheelR.motorTorque = 0f;
 		}
-		if (this.brake)
+		if (newbike.brake)
 		{
 			this.WheelF.motorTorque = 0f;
 			this.WheelR.motorTorque = 0f;
 			// Brake holds for one frame only: the flag is cleared below, but this brakeTorque
 			// stays until the next accelerate frame resets it to zero.
 			this.WheelR.brakeTorque = this.mass / 2f;
-			this.brake = false;
+			newbike.brake = false;
 		}
 	}
 
@@ -216,7 +216,7 @@ public class newbike : MonoBehaviour
 		}
 		if (GUI.Button(new Rect(Screen.width - Screen.width / 5, Screen.height - Screen.height / 6, Screen.width / 10, Screen.height / 10), "Brake"))
 		{
-			this.brake = true;
+			newbike.brake = true;
 		}
 	}
 }

@@ -78,9 +78,9 @@ public class pauseScreen : MonoBehaviour
 		{
 			Debug.Log("more game");
 			// The ads manager may be absent in a scene, so it is checked before use.
-			if (OBMENOAdsManager.Instance)
+			if (MTSAdsManager.Instance)
 			{
-				OBMENOAdsManager.Instance.ShowMoreGames();
+				MTSAdsManager.Instance.ShowMoreGames();
 			}
 		}
 		if (this.homeBtn.GetScreenRect().Contains(position))

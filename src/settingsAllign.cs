@@ -149,9 +149,17 @@ public class settingsAllign : MonoBehaviour {
 		}
 		if (ShareonFB.GetScreenRect().Contains(position))
 		{
+			if (MTSAdsManager.Instance)
+			{
+				MTSAdsManager.Instance.Share();
+			}
 		}
 		if (mGamesBtn.GetScreenRect().Contains(position))
 		{
+			if (MTSAdsManager.Instance)
+			{
+				MTSAdsManager.Instance.ShowMoreGames();
+			}
 		}
 		
 	}

@@ -17,10 +17,10 @@ public class stop : MonoBehaviour {
 	/// </summary>
 	void OnMouseDown(){
 		
-		bikemove.brake=true;
+		newbike.brake=true;
 	}
 	void OnMouseUp(){
 		
-		bikemove.brake=false;
+		newbike.brake=false;
 	}
 }

@@ -49,9 +49,8 @@ public class truckCarrierVerticle : MonoBehaviour {
 				}
 				else if(transform.position.y >= targetObj.transform.position.y && !frontGateOpen)
 				{
-					// frontGateOpen is never set, so this tween is started again every frame once
-					// the target height is reached.
 					iTween.MoveTo(frontGate, iTween.Hash("y", frontGate.transform.position.y -posToIncrease, "time", 0.2f, "delay", 0, "easetype", "spring"));
+					frontGateOpen = true;
 
 				}
 			}
