@@ -256,11 +256,11 @@ namespace UnityEngine {
 		// Boxes that overlap, one of them under a rigid body and not both under the same one, are in contact.
 		static void Contacts () {
 			List<Collider> boxes = Physics.Boxes();
+			List<Rigidbody> bodies = boxes.ConvertAll(c => Body(c.transform));
 			HashSet<Tuple<Collider, Collider>> now = new HashSet<Tuple<Collider, Collider>>();
 			for (int i = 0; i < boxes.Count; i++) {
 				for (int j = i + 1; j < boxes.Count; j++) {
-					Rigidbody a = Body(boxes[i].transform), b = Body(boxes[j].transform);
-					if ((a != null || b != null) && a != b && Overlap(boxes[i], boxes[j])) {
+					if ((bodies[i] != null || bodies[j] != null) && bodies[i] != bodies[j] && Overlap(boxes[i], boxes[j])) {
 						now.Add(Tuple.Create(boxes[i], boxes[j]));
 					}
 				}
@@ -279,12 +279,11 @@ namespace UnityEngine {
 		}
 
 		static Rigidbody Body (Transform t) {
-			for (; t != null; t = t.parent) {
-				if (t.GetComponent<Rigidbody>()) {
-					return t.GetComponent<Rigidbody>();
-				}
+			Rigidbody body = null;
+			for (; t != null && body == null; t = t.parent) {
+				body = t.GetComponent<Rigidbody>();
 			}
-			return null;
+			return body;
 		}
 
 		static bool Overlap (Collider a, Collider b) {
