@@ -39,7 +39,6 @@ namespace UnityEngine {
 	}
 
 	public class GUIText : Behaviour {
-		public string text;
 	}
 
 	public class TextMesh : Component {
