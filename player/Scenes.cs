@@ -201,8 +201,11 @@ public static class Scenes {
 		engine.loop = true;
 		engine.Play();
 		At("playerPoint", 0, -100.05f, 0);
-		At("SavePoint1", 40, -100, 0);
-		At("SavePoint2", 80, -100, 0);
+		for (int i = 1; i <= 2; i++) {
+			GameObject save = At("SavePoint" + i, 40 * i, -100, 0);
+			Box(save, 40 * i, -99, 0, 2, 2, 6).isTrigger = true;
+			save.AddComponent<savePointCheck>();
+		}
 		Box(Obj("ground"), 100, -105, 0, 400, 10, 20);
 		GameObject finish = Obj("finish");
 		Box(finish, 200, -98, 0, 4, 6, 6).isTrigger = true;

@@ -8,7 +8,7 @@ public class CameraAnimScript : MonoBehaviour {
 
 	public static bool playCameraAnim;
 	public static bool cameraAnimCompleted;
-	public float animTime = 2f;
+	public float animTime = 1f;
 
 	void Start () {
 		if(!cameraAnimCompleted)

@@ -29,12 +29,14 @@ public class LevelTests : PlayerTest {
 
 	[Fact]
 	public void BikeStartsAtTheFurthestSavePointReached () {
-		camer.savePoint1 = true;
-		Do("scene MR3DLevel-2", "wait 0.1");
-		Assert.Equal(GameObject.Find("SavePoint1").transform.position + new Vector3(0, 2, 0), Bike().transform.position);
-		camer.savePoint2 = true;
-		Do("scene MR3DLevel-2", "wait 0.1");
-		Assert.Equal(GameObject.Find("SavePoint2").transform.position + new Vector3(0, 2, 0), Bike().transform.position);
+		foreach (int x in new[] { 40, 80 }) {
+			Do("scene MR3DLevel-2", "wait 0.1", "move Playerbike1(Clone) " + x + " -100.05 0", "wait 1", "move body " + x + " -100.2 0", "wait 1");
+			Click("reset");
+			Do("wait 0.1");
+			Assert.Equal(GameObject.Find("SavePoint" + x / 40).transform.position + new Vector3(0, 2, 0), Bike().transform.position);
+			Assert.False(CameraAnimScript.playCameraAnim);
+			Assert.Equal("playArea", CameraSound().clip.name);
+		}
 	}
 
 	[Fact]
