@@ -1,6 +1,7 @@
 // The console player: it does the host's part for the game's scripts. It starts in Menu, then reads one
 // command a line from standard input and runs a frame after each.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using UnityEngine;
@@ -90,13 +91,18 @@ public static class Player {
 
 	static void Show () {
 		Console.WriteLine("scene " + Application.loadedLevelName + ", time scale " + Time.timeScale + ", volume " + AudioListener.volume);
-		foreach (GameObject g in Host.objects.Where(o => o.activeInHierarchy)) {
+		List<GameObject> active = Host.objects.FindAll(o => o.activeInHierarchy);
+		Console.WriteLine("objects " + string.Join(", ", active.Select(o => o.name)));
+		foreach (GameObject g in active) {
 			GUITexture t = g.guiTexture;
 			if (t) {
 				Console.WriteLine("texture " + g.name + " " + t.GetScreenRect() + " " + (t.texture ? t.texture.name + " " + t.texture.width + "x" + t.texture.height : "none") + ", alpha " + t.color.a);
 			}
 			foreach (Collider c in g.components.OfType<Collider>().Where(c => !(c is WheelCollider))) {
 				Console.WriteLine("box " + g.name + " " + new Rect(c.min.x, c.min.y, c.size.x, c.size.y));
+			}
+			foreach (WheelCollider w in g.components.OfType<WheelCollider>()) {
+				Console.WriteLine("wheel " + g.name + ": motor torque " + w.motorTorque + ", brake torque " + w.brakeTorque + ", rpm " + w.rpm);
 			}
 			if (g.GetComponent<TextMesh>()) {
 				Console.WriteLine("text " + g.name + ": " + g.GetComponent<TextMesh>().text);
