@@ -189,11 +189,11 @@ public class camer : MonoBehaviour {
 			smooth = 1.5f;
 		}
 
-		// While the clock is under 6 s the camera follows more slowly, at 1 instead of 3.
+		// For the first 6 s of the level the camera follows more slowly, at 1 instead of 3.
 		if ( !circlepoint) {
 			
 			relCameraPos = Vector3.Lerp(relCameraPos,camview1,Time.deltaTime * 1);
-				if(Time.fixedTime < 6)
+				if(Time.timeSinceLevelLoad < 6)
 				{
 					smooth = 1;
 				}

@@ -25,6 +25,7 @@ public class mGamesStrip : MonoBehaviour {
 		WWW www2 = new WWW(gameImg);
 		yield return www2;
 		www2.LoadImageIntoTexture(tt);
+		www2.Dispose();
 		
 		guiTexture.texture = tt;
 	}

@@ -25,9 +25,11 @@ public class mute : MonoBehaviour
 	void OnMouseDown ()
 	{
 		Debug.Log("in Mouse Down");
-		// A click on a collider fires OnMouseDown, and the same click can also fire
-		// MovementControl through Update. When both fire, the state flips twice and ends where it
-		// began.
+		// A press inside the button's rect is toggled by MovementControl through Update.
+		if(audioBtns.GetScreenRect().Contains(Input.mousePosition))
+		{
+			return;
+		}
 		if(!mute1)
 		{
 			mute1 = true;

@@ -24,6 +24,10 @@ public class muteop : MonoBehaviour
 	
 	void OnMouseDown ()
 	{
+		if(audioBtns.GetScreenRect().Contains(Input.mousePosition)&&(MenuPage.settingsactive))
+		{
+			return;
+		}
 		if(!mute1)
 		{
 			mute1 = true;
@@ -38,7 +42,8 @@ public class muteop : MonoBehaviour
 
 	void MovementControl (Vector2 position) 
 	{
-		// The screen-rect path is gated by the settings panel. The OnMouseDown path is not gated.
+		// The screen-rect path is gated by the settings panel. The OnMouseDown path is not gated;
+		// it skips the presses that this path takes.
 		if (audioBtns.GetScreenRect().Contains(position)&&(MenuPage.settingsactive))
 		{
 			if(!mute1)

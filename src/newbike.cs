@@ -71,23 +71,19 @@ public class newbike : MonoBehaviour
 
 	private void Update()
 	{
-		// Runs every frame, not every physics step, so the extra downward push grows with frame
-		// rate; mass here is this field, not the rigidbody's.
-		this.rigidbody.AddForce(this.mass * Physics.gravity);
 		this.shiftgears();
-		// Axis torque is written first and then overwritten below whenever accelarate and brake
-		// are both false, so the keyboard axis only survives in no path at all.
+		// Axis torque is written first; the buttons override it below, and with neither a button
+		// nor the axis held the motor is off.
 		this.WheelR.motorTorque = this.engtorque / this.Gears[this.currentgear] * Input.GetAxis("Vertical");
 		this.WheelF.motorTorque = this.engtorque / this.Gears[this.currentgear] * Input.GetAxis("Vertical");
-		// Once set by the button, accelarate is never cleared, so full torque stays on for every
-		// later frame not braking.
+		// Once set by the button, accelarate keeps full torque on until a brake clears it.
 		if (this.accelarate && !newbike.brake)
 		{
 			this.WheelF.motorTorque = this.engtorque / this.Gears[this.currentgear] * 1f;
 			this.WheelR.motorTorque = this.engtorque / this.Gears[this.currentgear] * 1f;
 			this.WheelR.brakeTorque = 0f;
 		}
-		if (!this.accelarate && !newbike.brake)
+		if (!this.accelarate && !newbike.brake && Input.GetAxis("Vertical") == 0f)
 		{
 			this.WheelF.motorTorque = 0f;
 			this.WheelR.motorTorque = 0f;
@@ -96,15 +92,18 @@ public class newbike : MonoBehaviour
 		{
 			this.WheelF.motorTorque = 0f;
 			this.WheelR.motorTorque = 0f;
-			// Brake holds for one frame only: the flag is cleared below, but this brakeTorque
-			// stays until the next accelerate frame resets it to zero.
+			// The brake flag and the throttle are cleared below, but this brakeTorque stays until
+			// the next accelerate frame resets it to zero.
 			this.WheelR.brakeTorque = this.mass / 2f;
 			newbike.brake = false;
+			this.accelarate = false;
 		}
 	}
 
 	private void FixedUpdate()
 	{
+		// mass here is this field, not the rigidbody's.
+		this.rigidbody.AddForce(this.mass * Physics.gravity);
 		// Air control applies while either wheel is off the ground; the key check gates it and the
 		// axis value sets strength and sign.
 		if (!this.WheelF.isGrounded || !this.WheelR.isGrounded)
@@ -156,15 +155,15 @@ public class newbike : MonoBehaviour
 		this.RotVal2 += this.WheelR.rpm * 6f * Time.deltaTime;
 		WheelHit wheelHit;
 		WheelHit wheelHit2;
-		// isair is true when both wheels report ground contact, so it reads opposite to its name;
-		// it is static and shared by every instance.
+		// isair is false while both wheels report ground contact; it is static and shared by every
+		// instance.
 		if (this.WheelF.GetGroundHit(out wheelHit) && this.WheelR.GetGroundHit(out wheelHit2))
 		{
-			newbike.isair = true;
+			newbike.isair = false;
 		}
 		else
 		{
-			newbike.isair = false;
+			newbike.isair = true;
 		}
 	}
 

@@ -117,12 +117,16 @@ public class newbike1 : MonoBehaviour
 				this.WheelR.motorTorque = 0f;
 			}
 		}
-		// Once set, this brake torque is never cleared here, so it persists after reverse speed
-		// drops back.
+		// The brake holds only while reversing faster than maxReverseSpeed.
 		if (this.currentSpeed < -this.maxReverseSpeed)
 		{
 			this.WheelF.brakeTorque = 2f;
 			this.WheelR.brakeTorque = 2f;
+		}
+		else
+		{
+			this.WheelF.brakeTorque = 0f;
+			this.WheelR.brakeTorque = 0f;
 		}
 		if (this.tiltLeft)
 		{
@@ -164,14 +168,14 @@ public class newbike1 : MonoBehaviour
 		this.RotVal2 += this.WheelR.rpm * 6f * Time.deltaTime;
 		WheelHit wheelHit;
 		WheelHit wheelHit2;
-		// True when both wheels touch ground despite the name; static, so shared across instances.
+		// False when both wheels touch ground; static, so shared across instances.
 		if (this.WheelF.GetGroundHit(out wheelHit) && this.WheelR.GetGroundHit(out wheelHit2))
 		{
-			newbike1.isair = true;
+			newbike1.isair = false;
 		}
 		else
 		{
-			newbike1.isair = false;
+			newbike1.isair = true;
 		}
 	}
 

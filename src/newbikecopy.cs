@@ -2,8 +2,8 @@ using System.Runtime.CompilerServices;
 using UnityEngine;
 
 /// <summary>
-/// Same behaviour as newbike: keyboard axis, latched Accelarate button, one-frame Brake and air
-/// control.
+/// Same behaviour as newbike: keyboard axis, latched Accelarate button, a Brake that releases it,
+/// and air control.
 /// </summary>
 public class newbikecopy : MonoBehaviour
 {
@@ -71,20 +71,17 @@ public class newbikecopy : MonoBehaviour
 
 	private void Update()
 	{
-		// Added each frame rather than each physics step, so the extra weight depends on frame
-		// rate.
-		this.rigidbody.AddForce(this.mass * Physics.gravity);
 		this.shiftgears();
 		this.WheelR.motorTorque = this.engtorque / this.Gears[this.currentgear] * Input.GetAxis("Vertical");
 		this.WheelF.motorTorque = this.engtorque / this.Gears[this.currentgear] * Input.GetAxis("Vertical");
-		// accelarate is never reset, so after one press the bike keeps full torque unless braking.
+		// After one press the bike keeps full torque until a brake resets accelarate.
 		if (this.accelarate && !this.brake)
 		{
 			this.WheelF.motorTorque = this.engtorque / this.Gears[this.currentgear] * 1f;
 			this.WheelR.motorTorque = this.engtorque / this.Gears[this.currentgear] * 1f;
 			this.WheelR.brakeTorque = 0f;
 		}
-		if (!this.accelarate && !this.brake)
+		if (!this.accelarate && !this.brake && Input.GetAxis("Vertical") == 0f)
 		{
 			this.WheelF.motorTorque = 0f;
 			this.WheelR.motorTorque = 0f;
@@ -93,15 +90,17 @@ public class newbikecopy : MonoBehaviour
 		{
 			this.WheelF.motorTorque = 0f;
 			this.WheelR.motorTorque = 0f;
-			// Brake lasts one frame; the brake torque itself remains until an accelerate frame
-			// zeroes it.
+			// Brake and throttle are cleared; the brake torque itself remains until an accelerate
+			// frame zeroes it.
 			this.WheelR.brakeTorque = this.mass / 2f;
 			this.brake = false;
+			this.accelarate = false;
 		}
 	}
 
 	private void FixedUpdate()
 	{
+		this.rigidbody.AddForce(this.mass * Physics.gravity);
 		// Air control only while at least one wheel is off the ground.
 		if (!this.WheelF.isGrounded || !this.WheelR.isGrounded)
 		{
@@ -149,14 +148,14 @@ public class newbikecopy : MonoBehaviour
 		this.RotVal2 += this.WheelR.rpm * 6f * Time.deltaTime;
 		WheelHit wheelHit;
 		WheelHit wheelHit2;
-		// Both wheels grounded sets isair true; static flag shared by all instances.
+		// Both wheels grounded sets isair false; static flag shared by all instances.
 		if (this.WheelF.GetGroundHit(out wheelHit) && this.WheelR.GetGroundHit(out wheelHit2))
 		{
-			newbikecopy.isair = true;
+			newbikecopy.isair = false;
 		}
 		else
 		{
-			newbikecopy.isair = false;
+			newbikecopy.isair = true;
 		}
 	}
 

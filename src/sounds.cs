@@ -10,6 +10,11 @@ public class sounds : MonoBehaviour
 	
 	void Awake()
 	{
+		if(SoundSource)
+		{
+			Destroy(gameObject);
+			return;
+		}
 		DontDestroyOnLoad(this.gameObject);
 
 	}

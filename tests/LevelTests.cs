@@ -74,15 +74,24 @@ public class LevelTests : PlayerTest {
 	}
 
 	[Fact]
-	public void NewbikeButtonsAndStopSetWheelTorques () {
-		selectedBikeData.selectedbike = "Playerbike2";
-		Do("scene MR3DLevel-2", "wait 0.1", "click 680 70");
-		WheelCollider rear = GameObject.Find("Playerbike2(Clone)").GetComponent<newbike>().WheelR;
-		Assert.Equal(15 / 2.7, rear.motorTorque, 3);
-		Do("click 800 70");
-		Assert.Equal(0, rear.motorTorque);
-		Assert.Equal(800, rear.brakeTorque);
-		Do("wait 0.1");
+	public void NewbikeKeysButtonsAndStopSetWheelTorques () {
+		WheelCollider rear = null;
+		foreach (string bike in new[] { "Playerbike3", "Playerbike2" }) {
+			selectedBikeData.selectedbike = bike;
+			Do("scene MR3DLevel-2", "wait 0.1", "key UpArrow");
+			rear = GameObject.Find("rear wheel").GetComponent<WheelCollider>();
+			Assert.Equal(15 / 2.7, rear.motorTorque, 3);
+			Assert.False(bike == "Playerbike2" ? newbike.isair : newbikecopy.isair);
+			Do("unkey UpArrow", "click 680 70");
+			Assert.Equal(15 / 2.7, rear.motorTorque, 3);
+			Do("click 800 70");
+			Assert.Equal(0, rear.motorTorque);
+			Assert.Equal(800, rear.brakeTorque);
+			Do("wait 0.1");
+			Assert.Equal(0, rear.motorTorque);
+			Assert.Equal(800, rear.brakeTorque);
+		}
+		Do("click 680 70");
 		Assert.Equal(0, rear.brakeTorque);
 		Do("press " + Point("back"));
 		Assert.Equal(800, rear.brakeTorque);
@@ -134,10 +143,12 @@ public class LevelTests : PlayerTest {
 		Transform mesh = GameObject.Find("front wheel mesh").transform;
 		Assert.Equal(-99.6, mesh.position.y, 3);
 		Assert.False(wheelalignment.isair);
+		Assert.False(newbike1.isair);
 		Assert.True(Motorcycle_Controller.onGround);
 		Do("move Playerbike1(Clone) 0 -90 0", "wait 0.1");
 		Assert.Equal(-89.8, mesh.position.y, 3);
 		Assert.True(wheelalignment.isair);
+		Assert.True(newbike1.isair);
 		Assert.False(Motorcycle_Controller.onGround);
 		Do("press " + Point("tiltleft"));
 		Assert.True(tiltleft.leftrot);

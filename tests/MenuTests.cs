@@ -21,8 +21,9 @@ public class MenuTests : PlayerTest {
 
 	[Fact]
 	public void MusicLoopsAcrossSceneLoads () {
-		Do("scene Store", "scene LEVELS");
+		Do("scene Store", "scene Menu", "scene LEVELS");
 		Loaded("LEVELS");
+		Assert.Single(Host.objects, g => g.name == "sounds");
 		Assert.True(sounds.SoundSource.isPlaying);
 		Assert.True(sounds.SoundSource.loop);
 		Assert.Equal("music", sounds.SoundSource.clip.name);

@@ -25,6 +25,7 @@ namespace UnityEngine {
 		internal static List<string> gui = new List<string>();
 		internal static List<Exception> errors = new List<Exception>();
 		internal static string scene, next;
+		internal static float loadedAt;
 		static List<MonoBehaviour> building;
 		static HashSet<Tuple<Collider, Collider>> touching = new HashSet<Tuple<Collider, Collider>>();
 		static Dictionary<Tuple<Type, string>, MethodInfo> methods = new Dictionary<Tuple<Type, string>, MethodInfo>();
@@ -49,7 +50,16 @@ namespace UnityEngine {
 		}
 
 		internal static void Load (string name) {
-			List<GameObject> gone = objects.FindAll(g => !kept.Contains(Root(g)));
+			Destroy(objects.FindAll(g => !kept.Contains(Root(g))));
+			scene = name;
+			loadedAt = Time.time;
+			next = null;
+			Console.WriteLine("-- scene " + name);
+			Build(scenes[name]);
+		}
+
+		// What is destroyed is gone at once; its live behaviours get OnDisable first.
+		internal static void Destroy (List<GameObject> gone) {
 			foreach (GameObject g in gone) {
 				foreach (Component c in g.components) {
 					MonoBehaviour m = c as MonoBehaviour;
@@ -66,10 +76,6 @@ namespace UnityEngine {
 			behaviours.RemoveAll(m => m.destroyed);
 			timers.RemoveAll(t => t.owner.destroyed);
 			touching.RemoveWhere(p => p.Item1.destroyed || p.Item2.destroyed);
-			scene = name;
-			next = null;
-			Console.WriteLine("-- scene " + name);
-			Build(scenes[name]);
 		}
 
 		// What a builder makes wakes after it, in the order it was made, unless it was deactivated first.

@@ -22,6 +22,10 @@ namespace UnityEngine {
 			});
 		}
 
+		public static void Destroy (Object obj) {
+			Host.Destroy(new List<Transform>(((GameObject)obj).transform.Subtree()).ConvertAll(t => t.gameObject));
+		}
+
 		public static void DontDestroyOnLoad (Object target) {
 			Host.kept.Add(target is Component ? ((Component)target).gameObject : (GameObject)target);
 		}

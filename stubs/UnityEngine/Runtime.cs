@@ -60,7 +60,7 @@ namespace UnityEngine {
 	public static class Time {
 		public static float time { get; internal set; }
 		public static float deltaTime { get; internal set; }
-		public static float fixedTime { get { return time; } }
+		public static float timeSinceLevelLoad { get { return time - Host.loadedAt; } }
 		public static float timeScale = 1;
 	}
 
@@ -151,6 +151,10 @@ namespace UnityEngine {
 			} else {
 				bytes = File.ReadAllBytes(url.StartsWith("file://") ? new Uri(url).LocalPath : url);
 			}
+		}
+
+		public void Dispose () {
+			bytes = null;
 		}
 
 		// A PNG's header holds its width and height, big-endian, at bytes 16 and 20.
