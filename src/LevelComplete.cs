@@ -479,7 +479,7 @@ public class LevelComplete : MonoBehaviour {
 				child.pixelInset = new Rect(-(Screen.width / ydashval) / 2, -(Screen.width / zval) / 2 , (Screen.width / ydashval), Screen.width / zval);
 				continue;
 			}else
-				child.pixelInset = new Rect((int)(-Screen.width/2),(int)(-Screen.height/2),(int)(Screen.width),(int)(Screen.height));
+				child.pixelInset = new Rect(-Screen.width/2,-Screen.height/2,Screen.width,Screen.height);
 		}
 	}
 	

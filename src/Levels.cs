@@ -25,13 +25,13 @@ public class Levels : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		backBg = GameObject.Find("back").guiTexture;
-		backBg.pixelInset = new Rect(0,0,(int)Screen.width/(9),(int)Screen.width/16);
+		backBg.pixelInset = new Rect(0,0,Screen.width/(9),Screen.width/16);
 		mGames = GameObject.Find("MGames").guiTexture;
-		mGames.pixelInset = new Rect(0,0,(int)Screen.width/(9),(int)Screen.width/16); 
+		mGames.pixelInset = new Rect(0,0,Screen.width/(9),Screen.width/16); 
 		title = GameObject.Find("levelTitle").guiTexture;
 	
 		
-		title.pixelInset = new Rect(0,0,(int)Screen.width/3,(int)Screen.width/8);
+		title.pixelInset = new Rect(0,0,Screen.width/3,Screen.width/8);
 		
 		
 	}
@@ -71,7 +71,7 @@ public class Levels : MonoBehaviour {
 		// first.
 		if(clickCount < totallevels-1)
 		{
-			if(GUI.Button(new Rect(Screen.width / 1.15f,Screen.height / 1.25f,(Screen.width/16),(int)Screen.width/18),string.Empty,nextStyle))
+			if(GUI.Button(new Rect(Screen.width / 1.15f,Screen.height / 1.25f,(Screen.width/16),Screen.width/18),string.Empty,nextStyle))
 			{
 				clickCount ++;
 				// The first forward press from the origin always lands on page 1, whatever
@@ -89,7 +89,7 @@ public class Levels : MonoBehaviour {
 	
 		if(clickCount > 0)
 		{
-			if(GUI.Button(new Rect(Screen.width / 1.3f,Screen.height / 1.25f,(Screen.width/16),(int)Screen.width/18),string.Empty,prevStyle))
+			if(GUI.Button(new Rect(Screen.width / 1.3f,Screen.height / 1.25f,(Screen.width/16),Screen.width/18),string.Empty,prevStyle))
 			{
 				if(levels.transform.position.x != 0)
 				{
