@@ -455,8 +455,8 @@ public class LevelComplete : MonoBehaviour {
 		
 		if (showScore == true)
 		{
-			GUI.Label(new Rect(Screen.width/(1.38f),Screen.height/(1.9f),100,50), string.Empty  + levelscore.ToString() , labelStyle);
-			GUI.Label(new Rect(Screen.width/(5.7f),Screen.height/(1.9f),100,50), string.Empty  + PlayerPrefs.GetInt(GameEnums.Score).ToString() , labelStyle);
+			GUI.Label(new Rect(Screen.width/(1.38f),Screen.height/(1.9f),100,50), levelscore.ToString() , labelStyle);
+			GUI.Label(new Rect(Screen.width/(5.7f),Screen.height/(1.9f),100,50), PlayerPrefs.GetInt(GameEnums.Score).ToString() , labelStyle);
 		}
 		
 	}

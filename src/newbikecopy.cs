@@ -65,7 +65,7 @@ public class newbikecopy : MonoBehaviour
 
 	private void Start()
 	{
-		this.rigidbody.centerOfMass = new Vector3(this.CoM.localPosition.x, this.CoM.localPosition.y, this.CoM.localPosition.z);
+		this.rigidbody.centerOfMass = this.CoM.localPosition;
 	}
 
 	private void Update()

@@ -235,8 +235,7 @@ public class selectedBikeData : MonoBehaviour
 	/// </summary>
 	public static void unlockShareBike()
 	{
-		GameObject gameObject = GameObject.Find("lock2");
-		gameObject.SetActive(false);
+		GameObject.Find("lock2").SetActive(false);
 		selectedBikeData.playBtn2.SetActive(true);
 		selectedBikeData.fbShareButton.SetActive(false);
 	}
