@@ -205,9 +205,9 @@ public class LevelComplete : MonoBehaviour {
 	
 		// Adds this run's points to the saved total on every completion, so replaying a level
 		// keeps adding to it.
-		int scoreca = PlayerPrefs.GetInt(GameEnums.Score) + levelscore;
+		int totalScore = PlayerPrefs.GetInt(GameEnums.Score) + levelscore;
 		
-		PlayerPrefs.SetInt(GameEnums.Score,scoreca);
+		PlayerPrefs.SetInt(GameEnums.Score,totalScore);
 
 	}
 	

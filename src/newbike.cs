@@ -174,18 +174,18 @@ public class newbike : MonoBehaviour
 	{
 		if (this.engrpm >= this.MaxTorque)
 		{
-			int num = this.currentgear;
+			int gear = this.currentgear;
 			// Takes the lowest index whose front-wheel rpm times ratio stays under the limit; if
 			// none qualify the gear is unchanged.
 			for (int i = 0; i < this.Gears.Length; i++)
 			{
 				if (this.WheelF.rpm * this.Gears[i] < this.MaxTorque)
 				{
-					num = i;
+					gear = i;
 					break;
 				}
 			}
-			this.currentgear = num;
+			this.currentgear = gear;
 		}
 		if (this.engrpm <= this.Torque)
 		{

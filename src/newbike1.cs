@@ -184,16 +184,16 @@ public class newbike1 : MonoBehaviour
 		// runs last and decides.
 		if (this.engrpm >= this.MaxTorque)
 		{
-			int num = this.currentgear;
+			int gear = this.currentgear;
 			for (int i = 0; i < this.Gears.Length; i++)
 			{
 				if (this.WheelF.rpm * this.Gears[i] < this.MaxTorque)
 				{
-					num = i;
+					gear = i;
 					break;
 				}
 			}
-			this.currentgear = num;
+			this.currentgear = gear;
 		}
 		if (this.engrpm <= this.Torque)
 		{

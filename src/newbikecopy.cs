@@ -162,18 +162,18 @@ public class newbikecopy : MonoBehaviour
 	{
 		if (this.engrpm >= this.MaxTorque)
 		{
-			int num = this.currentgear;
+			int gear = this.currentgear;
 			// Lowest gear keeping front rpm times ratio below MaxTorque; none found leaves the
 			// gear unchanged.
 			for (int i = 0; i < this.Gears.Length; i++)
 			{
 				if (this.WheelF.rpm * this.Gears[i] < this.MaxTorque)
 				{
-					num = i;
+					gear = i;
 					break;
 				}
 			}
-			this.currentgear = num;
+			this.currentgear = gear;
 		}
 		if (this.engrpm <= this.Torque)
 		{
